@@ -38,7 +38,7 @@ namespace BRAMELIO
 
         public IList<SysDataModel> ElectrDataList
         {
-            set { }
+            set { UpdataUi(value); }
         }
 
         private Chart chart1;
@@ -133,15 +133,20 @@ namespace BRAMELIO
                 BeginInvoke(new MethodInvoker(() => { UpdataUi(electrDataList); }));
             else
             {
-                float lastVal = 10;
-                var currVal = 500;
+                var last = electrDataList[electrDataList.Count - 1];
+                float lastVal = last.ElectrCurrent;
+                var currVal = last.Value;
 
                 lbElectrCurrent.Text = "电流:" + lastVal + "mA";
                 lbCurrentVal.Text = currVal.ToString();
 
-                // Local clock at display time, to the millisecond, not the time a sample was
-                // taken.
-                lbTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
+                // The time the last reading was taken, to the millisecond.
+                lbTime.Text = last.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
+
+                var points = chart1.Series[0].Points;
+                points.Clear();
+                foreach (var electrData in electrDataList)
+                    points.AddXY(electrData.Time, electrData.Value);
             }
         }
 
