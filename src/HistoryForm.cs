@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BRAMELIO.Controls;
+using SOLMEVIA.Core;
 
 namespace BRAMELIO
 {
@@ -16,8 +19,22 @@ namespace BRAMELIO
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Replaces the designer's tiles with one tile for each monthly file in the data folder.
+        /// </summary>
         private void HistoryForm_Load(object sender, EventArgs e)
         {
+            flowLayoutPanel1.Controls.Clear();
+            if (!Directory.Exists(SqliteHelper.DataFolder)) return;
+            foreach (var file in Directory.GetFiles(SqliteHelper.DataFolder, "*.db").OrderBy(f => f))
+            {
+                flowLayoutPanel1.Controls.Add(new FlowSubPanel
+                {
+                    BackColor = flowSubPanel1.BackColor,
+                    Size = flowSubPanel1.Size,
+                    DbFileName = Path.GetFileNameWithoutExtension(file)
+                });
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -1,10 +1,13 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using SOLMEVIA.Core;
 
 namespace BRAMELIO.Controls
 {
     /// <summary>
-    /// A tile of the database list: shows the name of one monthly file.
+    /// A tile of the database list: shows the name of one monthly file and opens its statistics.
     /// </summary>
     public class FlowSubPanel : Panel
     {
@@ -16,7 +19,10 @@ namespace BRAMELIO.Controls
             lbName.Font = new Font("宋体", 14F, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             lbName.ForeColor = Color.DodgerBlue;
             lbName.TextAlign = ContentAlignment.MiddleCenter;
+            lbName.Cursor = Cursors.Hand;
+            lbName.Click += FlowSubPanel_Click;
             Controls.Add(lbName);
+            Click += FlowSubPanel_Click;
         }
 
         /// <summary>
@@ -26,6 +32,12 @@ namespace BRAMELIO.Controls
         {
             get { return lbName.Text; }
             set { lbName.Text = value; }
+        }
+
+        private void FlowSubPanel_Click(object sender, EventArgs e)
+        {
+            using (var form = new HistoryStatistic(Path.Combine(SqliteHelper.DataFolder, DbFileName + ".db")))
+                form.ShowDialog(this);
         }
     }
 }
