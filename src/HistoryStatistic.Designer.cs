@@ -1,6 +1,9 @@
+using System;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using SOLMEVIA.Core;
 
 namespace BRAMELIO
 {
@@ -35,7 +38,9 @@ namespace BRAMELIO
         /// </summary>
         private void InitListView()
         {
-
+            var days = SqliteHelper.Query(_dataPaht, "SELECT DISTINCT date(Time) AS Day FROM SysData ORDER BY Day");
+            foreach (DataRow row in days.Rows)
+                listView_Time.Items.Add(row["Day"].ToString());
         }
 
         /// <summary>
@@ -43,12 +48,39 @@ namespace BRAMELIO
         /// </summary>
         private void InitChart()
         {
-
+            var legend1 = new Legend();
+            legend1.Name = "Legend1";
+            chart1.Legends.Add(legend1);
+            legend1.DockedToChartArea = "ChartArea1";
+            chart1.ChartAreas[0].AxisX.LabelStyle.Format = "HH:mm";
         }
 
+        /// <summary>
+        /// 各通道本月最大值、最小值及其首次出现时间
+        /// </summary>
         private void UpdataUi()
         {
+            var labels = new[,]
+            {
+                { lbAmax, lbAmaxTime, lbAmin, lbAminTime },
+                { lbBmax, lbBmaxTime, lbBmin, lbBminTime },
+                { lbCmax, lbCmaxTime, lbCmin, lbCminTime },
+                { lbDmax, lbDmaxTime, lbDmin, lbDminTime }
+            };
+            for (var i = 0; i < 4; i++)
+            {
+                ShowExtreme(i + 1, "DESC", labels[i, 0], labels[i, 1]);
+                ShowExtreme(i + 1, "ASC", labels[i, 2], labels[i, 3]);
+            }
+        }
 
+        private void ShowExtreme(int channel, string order, Label lbValue, Label lbTime)
+        {
+            var table = SqliteHelper.Query(_dataPaht,
+                "SELECT Value, Time FROM SysData WHERE Channel = @p0 ORDER BY Value " + order + ", Time LIMIT 1", channel);
+            if (table.Rows.Count == 0) return;
+            lbValue.Text = table.Rows[0]["Value"].ToString();
+            lbTime.Text = Convert.ToDateTime(table.Rows[0]["Time"]).ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         private void UpdataChart(System.Data.DataTable electrDataList)
@@ -58,6 +90,11 @@ namespace BRAMELIO
                 BeginInvoke(new MethodInvoker(() => UpdataChart(electrDataList)));
                 return;
             }
+            foreach (var series in chart1.Series)
+                series.Points.Clear();
+            // Series1 … Series4 are 通道1 … 通道4.
+            foreach (DataRow row in electrDataList.Rows)
+                chart1.Series[Convert.ToInt32(row["Channel"]) - 1].Points.AddXY(row["Time"], row["Value"]);
         }
 
         private void listView_Time_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -67,6 +104,9 @@ namespace BRAMELIO
             {
                 var indecs = lv.SelectedIndices;
                 lv.EnsureVisible(indecs[0]);
+                UpdataChart(SqliteHelper.Query(_dataPaht,
+                    "SELECT Channel, Value, Time FROM SysData WHERE date(Time) = @p0 ORDER BY Time",
+                    lv.Items[indecs[0]].Text));
             }
         }
 
@@ -805,7 +845,7 @@ namespace BRAMELIO
             series3.ChartArea = "ChartArea1";
             series3.ChartType = SeriesChartType.Spline;
             series3.Legend = "Legend1";
-            series3.LegendText = "通道2";
+            series3.LegendText = "通道3";
             series3.Name = "Series3";
             series4.ChartArea = "ChartArea1";
             series4.ChartType = SeriesChartType.Spline;
