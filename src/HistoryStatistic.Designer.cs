@@ -48,10 +48,6 @@ namespace BRAMELIO
         /// </summary>
         private void InitChart()
         {
-            var legend1 = new Legend();
-            legend1.Name = "Legend1";
-            chart1.Legends.Add(legend1);
-            legend1.DockedToChartArea = "ChartArea1";
             chart1.ChartAreas[0].AxisX.LabelStyle.Format = "HH:mm";
         }
 
@@ -136,6 +132,7 @@ namespace BRAMELIO
         private void InitializeComponent()
         {
             ChartArea chartArea1 = new ChartArea();
+            Legend legend1 = new Legend();
             Series series1 = new Series();
             Series series2 = new Series();
             Series series3 = new Series();
@@ -827,6 +824,9 @@ namespace BRAMELIO
             // 
             chartArea1.Name = "ChartArea1";
             chart1.ChartAreas.Add(chartArea1);
+            legend1.DockedToChartArea = "ChartArea1";
+            legend1.Name = "Legend1";
+            chart1.Legends.Add(legend1);
             chart1.Dock = DockStyle.Fill;
             chart1.Location = new System.Drawing.Point(0, 0);
             chart1.Name = "chart1";
