@@ -168,7 +168,7 @@ namespace BRAMELIO
             label9 = new Label();
             lbAmax = new Label();
             label7 = new Label();
-            lbAavgTitle = new Label();
+            lbATitle = new Label();
             panel6 = new Panel();
             lbBminTime = new Label();
             lbBmaxTime = new Label();
@@ -479,7 +479,7 @@ namespace BRAMELIO
             panel4.Controls.Add(label9);
             panel4.Controls.Add(lbAmax);
             panel4.Controls.Add(label7);
-            panel4.Controls.Add(lbAavgTitle);
+            panel4.Controls.Add(lbATitle);
             panel4.Dock = DockStyle.Fill;
             panel4.Location = new System.Drawing.Point(8, 36);
             panel4.Margin = new Padding(8);
@@ -569,17 +569,17 @@ namespace BRAMELIO
             label7.TabIndex = 20;
             label7.Text = "最大值";
             // 
-            // lbAavgTitle
+            // lbATitle
             // 
-            lbAavgTitle.BackColor = System.Drawing.Color.WhiteSmoke;
-            lbAavgTitle.Dock = DockStyle.Top;
-            lbAavgTitle.ForeColor = System.Drawing.Color.Gray;
-            lbAavgTitle.Location = new System.Drawing.Point(0, 0);
-            lbAavgTitle.Name = "lbAavgTitle";
-            lbAavgTitle.Padding = new Padding(5);
-            lbAavgTitle.Size = new System.Drawing.Size(178, 27);
-            lbAavgTitle.TabIndex = 19;
-            lbAavgTitle.Text = "通道1";
+            lbATitle.BackColor = System.Drawing.Color.WhiteSmoke;
+            lbATitle.Dock = DockStyle.Top;
+            lbATitle.ForeColor = System.Drawing.Color.Gray;
+            lbATitle.Location = new System.Drawing.Point(0, 0);
+            lbATitle.Name = "lbATitle";
+            lbATitle.Padding = new Padding(5);
+            lbATitle.Size = new System.Drawing.Size(178, 27);
+            lbATitle.TabIndex = 19;
+            lbATitle.Text = "通道1";
             // 
             // panel6
             // 
@@ -931,7 +931,7 @@ namespace BRAMELIO
         private Label label9;
         private Label lbAmax;
         private Label label7;
-        private Label lbAavgTitle;
+        private Label lbATitle;
         private Panel panel6;
         private Label lbBTitle;
         private Panel panel9;
