@@ -11,9 +11,9 @@ namespace BRAMELIO
     {
         public HistoryStatistic(string dataPath)
         {
-            _dataPaht = dataPath;
+            _dataPath = dataPath;
             InitializeComponent();
-            Text = System.IO.Path.GetFileNameWithoutExtension(_dataPaht) + " 月统计分析表";
+            Text = System.IO.Path.GetFileNameWithoutExtension(_dataPath) + " 月统计分析表";
         }
 
         private void HistoryStatistic_Load(object sender, System.EventArgs e)
@@ -38,7 +38,7 @@ namespace BRAMELIO
         /// </summary>
         private void InitListView()
         {
-            var days = SqliteHelper.Query(_dataPaht, "SELECT DISTINCT date(Time) AS Day FROM SysData ORDER BY Day");
+            var days = SqliteHelper.Query(_dataPath, "SELECT DISTINCT date(Time) AS Day FROM SysData ORDER BY Day");
             foreach (DataRow row in days.Rows)
                 listView_Time.Items.Add(row["Day"].ToString());
         }
@@ -72,7 +72,7 @@ namespace BRAMELIO
 
         private void ShowExtreme(int channel, string order, Label lbValue, Label lbTime)
         {
-            var table = SqliteHelper.Query(_dataPaht,
+            var table = SqliteHelper.Query(_dataPath,
                 "SELECT Value, Time FROM SysData WHERE Channel = @p0 ORDER BY Value " + order + ", Time LIMIT 1", channel);
             if (table.Rows.Count == 0) return;
             lbValue.Text = table.Rows[0]["Value"].ToString();
@@ -100,7 +100,7 @@ namespace BRAMELIO
             {
                 var indecs = lv.SelectedIndices;
                 lv.EnsureVisible(indecs[0]);
-                UpdataChart(SqliteHelper.Query(_dataPaht,
+                UpdataChart(SqliteHelper.Query(_dataPath,
                     "SELECT Channel, Value, Time FROM SysData WHERE date(Time) = @p0 ORDER BY Time",
                     lv.Items[indecs[0]].Text));
             }
@@ -907,7 +907,7 @@ namespace BRAMELIO
         }
 
         #endregion
-        private readonly string _dataPaht;
+        private readonly string _dataPath;
         private Panel panel_top;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel_bottom_2;
