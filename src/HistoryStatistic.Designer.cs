@@ -294,7 +294,7 @@ namespace BRAMELIO
             // 
             lbDmin.AutoSize = true;
             lbDmin.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbDmin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbDmin.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbDmin.Location = new System.Drawing.Point(69, 81);
             lbDmin.Name = "lbDmin";
             lbDmin.Size = new System.Drawing.Size(54, 31);
@@ -326,7 +326,7 @@ namespace BRAMELIO
             // 
             lbDmax.AutoSize = true;
             lbDmax.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbDmax.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbDmax.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbDmax.Location = new System.Drawing.Point(69, 28);
             lbDmax.Name = "lbDmax";
             lbDmax.Size = new System.Drawing.Size(54, 31);
@@ -407,7 +407,7 @@ namespace BRAMELIO
             // 
             lbCmin.AutoSize = true;
             lbCmin.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbCmin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbCmin.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbCmin.Location = new System.Drawing.Point(59, 81);
             lbCmin.Name = "lbCmin";
             lbCmin.Size = new System.Drawing.Size(54, 31);
@@ -439,7 +439,7 @@ namespace BRAMELIO
             // 
             lbCmax.AutoSize = true;
             lbCmax.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbCmax.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbCmax.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbCmax.Location = new System.Drawing.Point(59, 28);
             lbCmax.Name = "lbCmax";
             lbCmax.Size = new System.Drawing.Size(54, 31);
@@ -520,7 +520,7 @@ namespace BRAMELIO
             // 
             lbAmin.AutoSize = true;
             lbAmin.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbAmin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbAmin.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbAmin.Location = new System.Drawing.Point(62, 81);
             lbAmin.Name = "lbAmin";
             lbAmin.Size = new System.Drawing.Size(54, 31);
@@ -552,7 +552,7 @@ namespace BRAMELIO
             // 
             lbAmax.AutoSize = true;
             lbAmax.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbAmax.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbAmax.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbAmax.Location = new System.Drawing.Point(62, 28);
             lbAmax.Name = "lbAmax";
             lbAmax.Size = new System.Drawing.Size(54, 31);
@@ -633,7 +633,7 @@ namespace BRAMELIO
             // 
             lbBmin.AutoSize = true;
             lbBmin.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbBmin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbBmin.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbBmin.Location = new System.Drawing.Point(67, 81);
             lbBmin.Name = "lbBmin";
             lbBmin.Size = new System.Drawing.Size(54, 31);
@@ -665,7 +665,7 @@ namespace BRAMELIO
             // 
             lbBmax.AutoSize = true;
             lbBmax.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbBmax.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(93)))), ((int)(((byte)(89)))));
+            lbBmax.ForeColor = System.Drawing.Color.FromArgb(242, 93, 89);
             lbBmax.Location = new System.Drawing.Point(67, 28);
             lbBmax.Name = "lbBmax";
             lbBmax.Size = new System.Drawing.Size(54, 31);
@@ -833,7 +833,7 @@ namespace BRAMELIO
             series1.BackGradientStyle = GradientStyle.TopBottom;
             series1.ChartArea = "ChartArea1";
             series1.ChartType = SeriesChartType.Spline;
-            series1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(60)))), ((int)(((byte)(55)))));
+            series1.Color = System.Drawing.Color.FromArgb(235, 60, 55);
             series1.Legend = "Legend1";
             series1.LegendText = "通道1";
             series1.Name = "Series1";
