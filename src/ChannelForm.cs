@@ -134,11 +134,9 @@ namespace BRAMELIO
             else
             {
                 var last = electrDataList[electrDataList.Count - 1];
-                float lastVal = last.ElectrCurrent;
-                var currVal = last.Value;
 
-                lbElectrCurrent.Text = "电流:" + lastVal + "mA";
-                lbCurrentVal.Text = currVal.ToString();
+                lbElectrCurrent.Text = "电流:" + last.ElectrCurrent + "mA";
+                lbCurrentVal.Text = last.Value.ToString();
 
                 // The time the last reading was taken, to the millisecond.
                 lbTime.Text = last.Time.ToString("yyyy-MM-dd HH:mm:ss.fff");
